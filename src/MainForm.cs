@@ -202,7 +202,7 @@ namespace DrugMonitor
                 {
                     result = wssc.Upload("1", sb.ToString());
                 }
-                catch { }
+                catch { result = -1; }
                 // The first non-zero reply stops the loop. Rows sent before it stay uploaded.
                 if (result != 0) break;
                 pb1.Value += 1;
@@ -250,7 +250,7 @@ namespace DrugMonitor
                 {
                     result = wssc.Upload("2", sb.ToString());
                 }
-                catch { }
+                catch { result = -1; }
                 if (result != 0) break;
                 pb1.Value += 1;
                 Application.DoEvents();
@@ -298,7 +298,7 @@ namespace DrugMonitor
                 {
                     result = wssc.Upload("3", sb.ToString());
                 }
-                catch { }
+                catch { result = -1; }
                 if (result != 0) break;
                 pb1.Value += 1;
                 Application.DoEvents();
