@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace DrugMonitor
 {
-    public class DataAccess_Access
+    public class DataAccess_Access : System.IDisposable
     {
         protected OleDbConnection myConnection;
         protected string ConnectionString;
@@ -147,7 +147,7 @@ namespace DrugMonitor
                 OleDbCommand mySqlCommand = new OleDbCommand(strSQL, myConnection);
                 // The reader needs the open connection, so it is not closed here; closing the
                 // reader or calling Close ends it.
-                OleDbDataReader myReader = mySqlCommand.ExecuteReader();
+                OleDbDataReader myReader = mySqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
                 return myReader;
             }
             else

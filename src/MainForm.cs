@@ -166,7 +166,7 @@ namespace DrugMonitor
             DataTable dt = dataGridView1.DataSource as DataTable;
             // If the purchase grid was never filled, the method returns here and the sales and
             // stock uploads are skipped too.
-            if (dt == null) return;
+            if (dt == null) { Cursor = Cursors.Default; return; }
             LabelProgress.Text = "采购单上传进度:";
             // The bar's Maximum equals the row count, so Value reaches Maximum only after every
             // row is sent.
@@ -218,7 +218,7 @@ namespace DrugMonitor
 
             Cursor = Cursors.WaitCursor;
             dt = dataGridView2.DataSource as DataTable;
-            if (dt == null) return;
+            if (dt == null) { Cursor = Cursors.Default; return; }
 
             LabelProgress.Text = "销售单上传进度:";
             pb1.Maximum = dt.Rows.Count;
@@ -266,7 +266,7 @@ namespace DrugMonitor
 
             Cursor = Cursors.WaitCursor;
             dt = dataGridView3.DataSource as DataTable;
-            if (dt == null) return;
+            if (dt == null) { Cursor = Cursors.Default; return; }
             // One name is fetched for the whole stock batch and sent in the counterparty slot. The
             // document number is left empty.
             string jbr = wssc.GetUserName(userCode, userPassword);

@@ -21,10 +21,7 @@ namespace DrugMonitor
         /// <returns></returns>
         public static string ReadConnectionStrings(string name, string defaultvalue)
         {
-            // This reads the loaded application configuration, not config, so entries added
-            // through WriteConnectionStrings are not visible here until the file is saved and
-            // reloaded.
-            ConnectionStringSettings connectionStringSettings = ConfigurationManager.ConnectionStrings[name];
+            ConnectionStringSettings connectionStringSettings = config.ConnectionStrings.ConnectionStrings[name];
             if (connectionStringSettings == null) return defaultvalue;
             return connectionStringSettings.ToString();
         }
@@ -40,7 +37,7 @@ namespace DrugMonitor
             ConnectionStringSettings connectionStringSettings = new ConnectionStringSettings(name, connectionString, providerName);
             // An existing name is removed first because the collection rejects a duplicate name on
             // Add.
-            if (ConfigurationManager.ConnectionStrings[name] != null)
+            if (config.ConnectionStrings.ConnectionStrings[name] != null)
             {
                 config.ConnectionStrings.ConnectionStrings.Remove(name);
             }

@@ -43,9 +43,9 @@ namespace DrugMonitor.Tests
 
         /// <summary>
         /// Clicks a button; each form it opens is handed to answer, or, a message box, has its
-        /// text kept and is closed.
+        /// text kept, handed to message, and is closed.
         /// </summary>
-        List<string> Click(string button, Action<Form> answer = null)
+        List<string> Click(string button, Action<Form> answer = null, Action<string> message = null)
         {
             List<string> messages = new List<string>();
             Timer timer = new Timer { Interval = 50 };
@@ -57,6 +57,7 @@ namespace DrugMonitor.Tests
                     FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (text == null) throw new Exception("unexpected form " + open.GetType() + " " + open.Text);
                     messages.Add((string)text.GetValue(open));
+                    if (message != null) message(messages.Last());
                     open.Close();
                 }
             };
@@ -150,7 +151,7 @@ namespace DrugMonitor.Tests
         public void UploadWithTheServiceStoppedFails()
         {
             Click("btSUM");
-            service.Close();
+            Assert.Equal(new[] { "上传采购单成功!", "上传销售单失败!" }, Click("btUpload", message: text => service.Close()));
             Assert.Equal(new[] { "上传采购单失败!", "上传销售单失败!" }, Click("btUpload"));
         }
 
@@ -186,6 +187,14 @@ namespace DrugMonitor.Tests
             {
                 File.WriteAllText(file, saved);
             }
+        }
+
+        [Fact]
+        public void ANewConnectionStringWrittenTwiceKeepsTheLast()
+        {
+            MyUtil.WriteConnectionStrings("backupConnectionString", "Database=a", "MySqlConnector");
+            MyUtil.WriteConnectionStrings("backupConnectionString", "Database=b", "MySqlConnector");
+            Assert.Equal("Database=b", MyUtil.ReadConnectionStrings("backupConnectionString", ""));
         }
 
         [Fact]
