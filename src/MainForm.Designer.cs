@@ -38,7 +38,7 @@ namespace DrugMonitor
             this.dataGridView2 = new System.Windows.Forms.DataGridView();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
-            this.tabContro1 = new System.Windows.Forms.TabControl();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.panel1.SuspendLayout();
             this.tabPage3.SuspendLayout();
@@ -47,7 +47,7 @@ namespace DrugMonitor
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).BeginInit();
             this.tabPage1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
-            this.tabContro1.SuspendLayout();
+            this.tabControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -267,25 +267,25 @@ namespace DrugMonitor
             this.dataGridView1.Size = new System.Drawing.Size(784, 370);
             this.dataGridView1.TabIndex = 0;
             // 
-            // tabContro1
+            // tabControl1
             // 
-            this.tabContro1.Controls.Add(this.tabPage1);
-            this.tabContro1.Controls.Add(this.tabPage2);
-            this.tabContro1.Controls.Add(this.tabPage3);
-            this.tabContro1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabContro1.ItemSize = new System.Drawing.Size(58, 30);
-            this.tabContro1.Location = new System.Drawing.Point(0, 78);
-            this.tabContro1.Name = "tabContro1";
-            this.tabContro1.Padding = new System.Drawing.Point(5, 3);
-            this.tabContro1.SelectedIndex = 0;
-            this.tabContro1.Size = new System.Drawing.Size(798, 414);
-            this.tabContro1.TabIndex = 5;
+            this.tabControl1.Controls.Add(this.tabPage1);
+            this.tabControl1.Controls.Add(this.tabPage2);
+            this.tabControl1.Controls.Add(this.tabPage3);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.ItemSize = new System.Drawing.Size(58, 30);
+            this.tabControl1.Location = new System.Drawing.Point(0, 78);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Padding = new System.Drawing.Point(5, 3);
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(798, 414);
+            this.tabControl1.TabIndex = 5;
             // 
             // MainForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(798, 492);
-            this.Controls.Add(this.tabContro1);
+            this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.panel1);
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -298,7 +298,7 @@ namespace DrugMonitor
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView2)).EndInit();
             this.tabPage1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
-            this.tabContro1.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
             this.ResumeLayout(false);
 
@@ -319,7 +319,7 @@ namespace DrugMonitor
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.DataGridView dataGridView1;
-        private System.Windows.Forms.TabControl tabContro1;
+        private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.BindingSource bindingSource1;
         private System.Windows.Forms.DataGridView dataGridView2;
         private System.Windows.Forms.CheckBox checkBox1;
