@@ -59,7 +59,7 @@ namespace DrugMonitor
                 if (myConnection == null) { myConnection = new OleDbConnection(ConnectionString); }
                 // Only a connection whose state is Closed is reopened, so an already open
                 // connection is reused as is.
-                if (myConnection.State.ToString() == "Closed") { myConnection.Open(); }
+                if (myConnection.State == ConnectionState.Closed) { myConnection.Open(); }
                 result = true;
             }
             catch { }
@@ -106,8 +106,7 @@ namespace DrugMonitor
             // it when done.
             if (Open())
             {
-                OleDbDataAdapter sqlDataAdapter = new OleDbDataAdapter(strSQL, myConnection);
-                return sqlDataAdapter;
+                return new OleDbDataAdapter(strSQL, myConnection);
             }
             else
                 return null;
@@ -147,8 +146,7 @@ namespace DrugMonitor
                 OleDbCommand mySqlCommand = new OleDbCommand(strSQL, myConnection);
                 // The reader needs the open connection, so it is not closed here; closing the
                 // reader or calling Close ends it.
-                OleDbDataReader myReader = mySqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
-                return myReader;
+                return mySqlCommand.ExecuteReader(CommandBehavior.CloseConnection);
             }
             else
                 return null;
@@ -167,8 +165,7 @@ namespace DrugMonitor
                     OleDbCommand mySqlCommand = new OleDbCommand(strSQL, myConnection);
                     // Null comes back both for an error and for a query with no rows, while a
                     // stored NULL comes back as DBNull.
-                    object myResult = mySqlCommand.ExecuteScalar();
-                    return myResult;
+                    return mySqlCommand.ExecuteScalar();
                 }
                 catch
                 {
