@@ -60,7 +60,7 @@ namespace DrugMonitor
                 config.AppSettings.Settings.Add(key, defaultvalue);
                 return defaultvalue;
             } 
-            return keyValueConfigurationElement.Value.ToString();
+            return keyValueConfigurationElement.Value;
         }
 
         public static int ReadAppSetting_Int(string key, int defaultvalue)
@@ -101,7 +101,7 @@ namespace DrugMonitor
             }
             else
             {
-                config.AppSettings.Settings[key].Value = value;
+                keyValueConfigurationElement.Value = value;
             }
         }
         /// <summary>
